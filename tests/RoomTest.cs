@@ -1,6 +1,8 @@
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+using UnityEngine.SceneManagement;
 using Xunit;
 
 // The engine's state is static: one test at a time, each on a new engine.
@@ -60,6 +62,62 @@ public abstract class RoomTest
             }
         }
         return script;
+    }
+
+    protected static GameObject Field(MonoBehaviour script, string name) => (GameObject)script.GetType().GetField(name).GetValue(script);
+
+    // With flag n alone selected, a frame lights bg{lit[n - 1]} white and leaves the other backgrounds grey.
+    protected void Backgrounds<T>(params int[] lit) where T : MonoBehaviour, new()
+    {
+        T manager = Add<T>();
+        for (int n = 1; n <= lit.Length; n++)
+        {
+            flags[n] = true;
+            Engine.Run(0);
+            flags[n] = false;
+            for (int bg = 1; bg <= lit.Max(); bg++)
+            {
+                float shade = bg == lit[n - 1] ? 1 : 0.5f;
+                Assert.Equal(new Color(shade, shade, shade, 1), Field(manager, "bg" + bg).GetComponent<Image>().color);
+            }
+        }
+    }
+
+    // With item n alone selected, a click shows its close-up closeUps[n - 1] (null: not checked here) and
+    // canvas_itemabout, and hides move and the other close-ups; with no item selected nothing opens.
+    protected T CloseUps<T>(params string[] closeUps) where T : MonoBehaviour, new()
+    {
+        T about = Add<T>();
+        string[] checkedUps = closeUps.Where(name => name != null).ToArray();
+        for (int n = 0; n <= closeUps.Length; n++)
+        {
+            if (n > 0 && closeUps[n - 1] == null)
+            {
+                continue;
+            }
+            Show(checkedUps.Select(name => Field(about, name)).Append(Field(about, "move")).ToArray());
+            flags[n] = true;
+            Click(about);
+            flags[n] = false;
+            Assert.Equal(n > 0, Field(about, "canvas_itemabout").activeInHierarchy);
+            Assert.Equal(n == 0, Field(about, "move").activeInHierarchy);
+            foreach (string name in checkedUps)
+            {
+                Assert.Equal(n > 0 && name == closeUps[n - 1], Field(about, name).activeInHierarchy);
+            }
+            Field(about, "canvas_itemabout").SetActive(false);
+        }
+        return about;
+    }
+
+    // A room's exit: the flags are reset and the room is marked cleared now, RoomSelect loads after the fade.
+    protected void Exits(string cleared)
+    {
+        Assert.DoesNotContain(true, flags);
+        Assert.Equal(1, PlayerPrefs.GetInt(cleared));
+        Assert.Null(SceneManager.GetActiveScene().name);
+        Engine.Run(2.1f);
+        Assert.Equal("RoomSelect", SceneManager.GetActiveScene().name);
     }
 
     protected static void Show(params GameObject[] objs)
