@@ -53,11 +53,7 @@ public class Room10Tests : RoomTest
     {
         Use_cork_r10 gun = Add<Use_cork_r10>();
         Show(gun.gun, gun.gun2_b);
-        Click(gun);
-        Hidden(gun.gun_cork);
-
-        flags[3] = true;
-        Click(gun);
+        ClickWith(gun, 3, gun.gun_cork);
         Greyed(gun.cork, 3);
         Hidden(gun.gun, gun.gun2_b);
         Shown(gun.gun_cork, gun.gun_cork2_b);
@@ -89,11 +85,7 @@ public class Room10Tests : RoomTest
     {
         Use_gun_cork_r10 toolbox = Add<Use_gun_cork_r10>();
         Show(toolbox.move_toolbox_up);
-        Click(toolbox);
-        Hidden(toolbox.toolbox_anime);
-
-        flags[8] = true;
-        Click(toolbox);
+        ClickWith(toolbox, 8, toolbox.toolbox_anime);
         Greyed(toolbox.gun_cork, 8);
         Shown(toolbox.toolbox_anime, toolbox.main_toolbox, toolbox.move_toolbox);
         Hidden(toolbox.move_toolbox_up);
@@ -138,11 +130,7 @@ public class Room10Tests : RoomTest
     public void Hammer_breaks_the_floor_and_is_greyed_once_box_a_is_broken_too()
     {
         (Use_hummer1_r10 box, Use_hummer2_r10 floor) = Hammers();
-        Click(floor);
-        Hidden(floor.floor2);
-
-        flags[4] = true;
-        Click(floor);
+        ClickWith(floor, 4, floor.floor2);
         Assert.False(flags[4]);
         Assert.True(floor.hummer.GetComponent<Image>().raycastTarget);
         Shown(floor.effect, floor.floor2, floor.use_rope_magnet, floor.main_floor);
@@ -157,11 +145,7 @@ public class Room10Tests : RoomTest
     {
         Use_rope_r10 magnet = Add<Use_rope_r10>();
         Show(magnet.magnet, magnet.magnet_b);
-        Click(magnet);
-        Hidden(magnet.rope_magnet);
-
-        flags[1] = true;
-        Click(magnet);
+        ClickWith(magnet, 1, magnet.rope_magnet);
         Greyed(magnet.rope, 1);
         Hidden(magnet.magnet, magnet.magnet_b);
         Shown(magnet.rope_magnet, magnet.rope_magnet_b);
@@ -172,11 +156,7 @@ public class Room10Tests : RoomTest
     {
         Use_rope_magnet_r10 floor = Add<Use_rope_magnet_r10>();
         Show(floor.rope_magnet, floor.effect);
-        Click(floor);
-        Hidden(floor.skey);
-
-        flags[2] = true;
-        Click(floor);
+        ClickWith(floor, 2, floor.skey);
         Assert.False(flags[2]);
         Hidden(floor.rope_magnet, floor.effect);
         Shown(floor.magnet, floor.skey);
@@ -191,11 +171,7 @@ public class Room10Tests : RoomTest
         (shut.Alp_a, shut.Alp_b, shut.Alp_c) = (o, g, r);
         (open.Alp_a, open.Alp_b, open.Alp_c) = (r, g, o);
         Show(open.main_box_c1, open.move_box_c_panel);
-        Click(open);
-        Hidden(open.box_c_panel_magnet);
-
-        flags[5] = true;
-        Click(open);
+        ClickWith(open, 5, open.box_c_panel_magnet);
         Greyed(open.magnet, 5);
         Shown(open.box_c_panel_magnet, open.main_box_c2);
         Hidden(open.main_box_c1, open.move_box_c_open);
@@ -214,11 +190,7 @@ public class Room10Tests : RoomTest
     public void Small_key_opens_the_toolbox()
     {
         Use_skey_r10 toolbox = Add<Use_skey_r10>();
-        Click(toolbox);
-        Hidden(toolbox.move_toolbox_open);
-
-        flags[9] = true;
-        Click(toolbox);
+        ClickWith(toolbox, 9, toolbox.move_toolbox_open);
         Greyed(toolbox.skey, 9);
         Shown(toolbox.move_toolbox_open);
     }

@@ -49,10 +49,7 @@ public class Room7Tests : RoomTest
     public void A_button_out_of_order_starts_the_count_again()
     {
         Push_button_r7[] buttons = Buttons();
-        Click(buttons[0]);
-        Engine.Run(0.2f);
-        Click(buttons[2]);
-        Engine.Run(0.2f);
+        Press(buttons[0], buttons[2]);
         Assert.Equal(0, buttons[0].number);
     }
 
@@ -107,11 +104,11 @@ public class Room7Tests : RoomTest
     public void Taking_a_flower_back_frees_it_and_shows_the_set_panel()
     {
         Get_flowerpanel panel = Add<Get_flowerpanel>();
-        panel.flower.GetComponent<Image>().color = new Color(1, 1, 1, 0.5f);
-        panel.flower.GetComponent<Image>().raycastTarget = false;
+        Image flower = panel.flower.GetComponent<Image>();
+        (flower.color, flower.raycastTarget) = (new Color(1, 1, 1, 0.5f), false);
         Click(panel);
-        Assert.Equal(new Color(1, 1, 1, 1), panel.flower.GetComponent<Image>().color);
-        Assert.True(panel.flower.GetComponent<Image>().raycastTarget);
+        Assert.Equal(new Color(1, 1, 1, 1), flower.color);
+        Assert.True(flower.raycastTarget);
         Shown(panel.set_flower);
         Hidden(panel.gameObject);
     }

@@ -42,10 +42,7 @@ public class Room8Tests : RoomTest
     public void Remote_with_batteries_turns_the_tv_on()
     {
         Use_remocon_r8 tv = Add<Use_remocon_r8>();
-        Click(tv);
-        Hidden(tv.tv_screen);
-        flags[5] = true;
-        Click(tv);
+        ClickWith(tv, 5, tv.tv_screen);
         Shown(tv.tv_screen);
     }
 
@@ -54,11 +51,7 @@ public class Room8Tests : RoomTest
     {
         Use_water_r8 plant = Add<Use_water_r8>();
         Show(plant.plant1, plant.plant1_b);
-        Click(plant);
-        Hidden(plant.plant2);
-
-        flags[6] = true;
-        Click(plant);
+        ClickWith(plant, 6, plant.plant2);
         Greyed(plant.water, 6);
         Shown(plant.plant2, plant.plant2_b);
         Hidden(plant.plant1, plant.plant1_b);
@@ -88,11 +81,7 @@ public class Room8Tests : RoomTest
     {
         Use_lever_r8 box = Add<Use_lever_r8>();
         Show(box.box_a_open1);
-        Click(box);
-        Hidden(box.box_a_open2);
-
-        flags[7] = true;
-        Click(box);
+        ClickWith(box, 7, box.box_a_open2);
         Greyed(box.lever, 7);
         Shown(box.box_a_open2);
         Hidden(box.box_a_open1);
@@ -103,11 +92,7 @@ public class Room8Tests : RoomTest
     {
         Use_skey_r8 picture = Add<Use_skey_r8>();
         Show(picture.move_pict_lock);
-        Click(picture);
-        Hidden(picture.move_lock_open);
-
-        flags[3] = true;
-        Click(picture);
+        ClickWith(picture, 3, picture.move_lock_open);
         Greyed(picture.skey, 3);
         Shown(picture.move_lock_open, picture.move_pict_open);
         Hidden(picture.move_pict_lock);

@@ -24,11 +24,7 @@ public class Room9Tests : RoomTest
     {
         Use_lamp_r9 lamp = Add<Use_lamp_r9>();
         Show(lamp.main, lamp.desk_a1);
-        Click(lamp);
-        Hidden(lamp.main_lamp);
-
-        flags[3] = true;
-        Click(lamp);
+        ClickWith(lamp, 3, lamp.main_lamp);
         Greyed(lamp.lamp, 3);
         Hidden(lamp.main, lamp.desk_a1);
         Shown(lamp.main_lamp, lamp.desk_lamp2, lamp.desk_lamp_open2, lamp.desk_b1);
@@ -39,11 +35,7 @@ public class Room9Tests : RoomTest
     {
         Use_rod_r9 rod = Add<Use_rod_r9>();
         Show(rod.effect);
-        Click(rod);
-        Hidden(rod.ring2);
-
-        flags[4] = true;
-        Click(rod);
+        ClickWith(rod, 4, rod.ring2);
         Greyed(rod.rod, 4);
         Shown(rod.ring2);
         Hidden(rod.effect);
@@ -161,28 +153,14 @@ public class Room9Tests : RoomTest
         Hidden(digit.move_desk_panel, digit.panel_a);
     }
 
-    Panel_a_r9[] Books()
-    {
-        Panel_a_r9[] books = { Add<Panel_a_r9>(), Add<Panel_a_r9>(), Add<Panel_a_r9>() };
-        for (int i = 0; i < books.Length; i++)
-        {
-            (books[i].oknumber1, books[i].oknumber2, books[i].Number) = (i, i + 3, books[0]);
-        }
-        return books;
-    }
-
     [Fact]
     public void Books_pulled_in_order_open_the_way_out()
     {
-        Panel_a_r9[] books = Books();
+        Panel_a_r9[] books = InOrder<Panel_a_r9>();
         Panel_a_r9 last = books[1];
         Show(last.main, last.main_lamp);
         flags[9] = true;
-        foreach (Panel_a_r9 book in new[] { books[0], books[1], books[2], books[0], books[1] })
-        {
-            Click(book);
-            Engine.Run(0.2f);
-        }
+        Press(books[0], books[1], books[2], books[0], books[1]);
         Greyed(last.memo1, 9);
         Greyed(last.memo2, 10);
         Assert.Equal(new Vector3(-20, -10, 0), last.maincamera.transform.position);
@@ -195,15 +173,10 @@ public class Room9Tests : RoomTest
     [Fact]
     public void A_book_out_of_order_starts_the_count_again()
     {
-        Panel_a_r9[] books = Books();
-        foreach (Panel_a_r9 book in new[] { books[0], books[1], books[0] })
-        {
-            Click(book);
-            Engine.Run(0.2f);
-        }
+        Panel_a_r9[] books = InOrder<Panel_a_r9>();
+        Press(books[0], books[1], books[0]);
         Assert.Equal(1, books[0].number);
-        Click(books[2]);
-        Engine.Run(0.2f);
+        Press(books[2]);
         Assert.Equal(0, books[0].number);
     }
 

@@ -120,6 +120,38 @@ public abstract class RoomTest
         Assert.Equal("RoomSelect", SceneManager.GetActiveScene().name);
     }
 
+    // Three buttons whose presses count on the first one's number: button i goes on from i or i + 3.
+    protected static T[] InOrder<T>() where T : MonoBehaviour, new()
+    {
+        T[] buttons = { Add<T>(), Add<T>(), Add<T>() };
+        for (int i = 0; i < buttons.Length; i++)
+        {
+            typeof(T).GetField("oknumber1").SetValue(buttons[i], i);
+            typeof(T).GetField("oknumber2").SetValue(buttons[i], i + 3);
+            typeof(T).GetField("Number").SetValue(buttons[i], buttons[0]);
+        }
+        return buttons;
+    }
+
+    // Clicks each in turn, a fifth of a second apart.
+    protected static void Press(params MonoBehaviour[] order)
+    {
+        foreach (MonoBehaviour button in order)
+        {
+            Click(button);
+            Engine.Run(0.2f);
+        }
+    }
+
+    // A click with no item selected leaves the objects hidden; then item n is selected and clicked with.
+    protected void ClickWith(MonoBehaviour script, int n, params GameObject[] hidden)
+    {
+        Click(script);
+        Hidden(hidden);
+        flags[n] = true;
+        Click(script);
+    }
+
     protected static void Show(params GameObject[] objs)
     {
         foreach (GameObject obj in objs)
