@@ -14,17 +14,20 @@ public class Use_book_r9 : MonoBehaviour, IPointerDownHandler
 
     public void OnPointerDown(PointerEventData eventData)
     {
-        Soundmanager.instance.PlaySE(se);
+        if (FlagManager.Instance.flags[5] == true)
+        {
+            Soundmanager.instance.PlaySE(se);
 
-        book.GetComponent<Image>().raycastTarget = false;
-        book.GetComponent<Image>().color = new Color(1f, 1f, 1f, 0.5f);
-        FlagManager.Instance.flags[5] = false;
+            book.GetComponent<Image>().raycastTarget = false;
+            book.GetComponent<Image>().color = new Color(1f, 1f, 1f, 0.5f);
+            FlagManager.Instance.flags[5] = false;
 
-        ring3.SetActive(true);
-        open_book1.SetActive(false);
-        open_book2.SetActive(true);
+            ring3.SetActive(true);
+            open_book1.SetActive(false);
+            open_book2.SetActive(true);
 
-        book3_b.SetActive(true);
-        book2_b.SetActive(false);
+            book3_b.SetActive(true);
+            book2_b.SetActive(false);
+        }
     }
 }

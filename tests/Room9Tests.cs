@@ -46,8 +46,7 @@ public class Room9Tests : RoomTest
     {
         Use_book_r9 book = Add<Use_book_r9>();
         Show(book.open_book1, book.book2_b);
-        flags[5] = true;
-        Click(book);
+        ClickWith(book, 5, book.ring3);
         Greyed(book.book, 5);
         Shown(book.ring3, book.open_book2, book.book3_b);
         Hidden(book.open_book1, book.book2_b);
